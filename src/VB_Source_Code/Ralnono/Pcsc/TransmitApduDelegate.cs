@@ -1,0 +1,4 @@
+namespace Ralnono.Readers.Pcsc
+{
+	public delegate void TransmitApduDelegate(object sender, TransmitApduEventArg e);
+}
