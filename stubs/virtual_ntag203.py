@@ -65,6 +65,7 @@ def main():
         if length == 1:
             if message[0] != 4:
                 continue
+            print("virtual_ntag203: the tag is on the reader", flush=True)
             reply = ATR
         else:
             reply = answer(message)
