@@ -24,21 +24,21 @@ namespace Mifare_NDEF_Sample_Code.Tests
 		{
 			this.selectTab(0);
 			this.control<ComboBox>("ComboBoxSmartPosterTitleLanguage").SelectedIndex = 2;
-			this.control<TextBox>("TextBoxSmartPosterTitle").Text = "Tag";
+			this.control<TextBox>("TextBoxSmartPosterTitle").Text = "Tåg";
 			this.control<ComboBox>("ComboBoxSmartPosterPrefixURI").SelectedIndex = 4;
 			this.control<TextBox>("TextBoxSmartPosterURI").Text = "example.org";
 			this.control<ComboBox>("ComboBoxSmartPosterAction").SelectedIndex = 2;
 			this.click("ButtonSmartPosterEncodeMessage");
-			Assert.Equal("D10221537091010C55046578616D706C652E6F72671101065402646554616751030161637401", this.ndefMessage);
+			Assert.Equal("D10222537091010C55046578616D706C652E6F72671101075402646554C3A56751030161637401", this.ndefMessage);
 			this.control<ComboBox>("ComboBoxSmartPosterTitleLanguage").SelectedIndex = 0;
 			this.control<TextBox>("TextBoxSmartPosterTitle").Text = "";
 			this.control<ComboBox>("ComboBoxSmartPosterAction").SelectedIndex = 0;
 			this.control<ComboBox>("ComboBoxSmartPosterPrefixURI").SelectedIndex = 0;
 			Assert.Equal("Smart Poster Message Found", this.writeAndReadBack(3));
-			Assert.Contains("<< FF D6 00 04 04 03 26 D1 02\r\n>> 90 00", this.log);
+			Assert.Contains("<< FF D6 00 04 04 03 27 D1 02\r\n>> 90 00", this.log);
 			Assert.Equal(0, this.control<TabControl>("TabControlMain").SelectedIndex);
 			Assert.Equal("de", this.control<ComboBox>("ComboBoxSmartPosterTitleLanguage").Text);
-			Assert.Equal("Tag", this.control<TextBox>("TextBoxSmartPosterTitle").Text);
+			Assert.Equal("Tåg", this.control<TextBox>("TextBoxSmartPosterTitle").Text);
 			Assert.Equal(4, this.control<ComboBox>("ComboBoxSmartPosterPrefixURI").SelectedIndex);
 			Assert.Equal("example.org", this.control<TextBox>("TextBoxSmartPosterURI").Text);
 			Assert.Equal(2, this.control<ComboBox>("ComboBoxSmartPosterAction").SelectedIndex);
@@ -65,9 +65,9 @@ namespace Mifare_NDEF_Sample_Code.Tests
 			this.selectTab(2);
 			this.control<ComboBox>("ComboBoxTextLanguage").SelectedIndex = 1;
 			this.control<RadioButton>("RadioButtonUtf16").Checked = true;
-			this.control<TextBox>("TextBoxTextMessage").Text = "Hello";
+			this.control<TextBox>("TextBoxTextMessage").Text = "Grüße";
 			this.click("ButtonTextEncodeText");
-			Assert.Equal("D1010B54857A6E2D434E48656C6C6F", this.ndefMessage);
+			Assert.Equal("D1011054857A6E2D434E0047007200FC00DF0065", this.ndefMessage);
 			this.control<ComboBox>("ComboBoxTextLanguage").SelectedIndex = 0;
 			this.control<RadioButton>("RadioButtonUtf8").Checked = true;
 			this.control<TextBox>("TextBoxTextMessage").Text = "";
@@ -75,7 +75,7 @@ namespace Mifare_NDEF_Sample_Code.Tests
 			Assert.Equal(2, this.control<TabControl>("TabControlMain").SelectedIndex);
 			Assert.Equal("zn-CN", this.control<ComboBox>("ComboBoxTextLanguage").Text);
 			Assert.True(this.control<RadioButton>("RadioButtonUtf16").Checked);
-			Assert.Equal("Hello", this.control<TextBox>("TextBoxTextMessage").Text);
+			Assert.Equal("Grüße", this.control<TextBox>("TextBoxTextMessage").Text);
 		}
 
 		[Fact]

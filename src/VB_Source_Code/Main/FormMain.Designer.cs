@@ -2035,7 +2035,7 @@ namespace Mifare_NDEF_Sample_Code
 			array[0] = languageByte;
 			ndefRecord.payLoad = array;
 			ndef.payLoad = Helper.appendArrays(ndef.payLoad, System.Text.Encoding.ASCII.GetBytes(this.ComboBoxTextLanguage.Text));
-			ndef.payLoad = Helper.appendArrays(ndef.payLoad, System.Text.Encoding.ASCII.GetBytes(this.TextBoxTextMessage.Text));
+			ndef.payLoad = Helper.appendArrays(ndef.payLoad, (this.RadioButtonUtf16.Checked ? System.Text.Encoding.BigEndianUnicode : System.Text.Encoding.UTF8).GetBytes(this.TextBoxTextMessage.Text));
 			Ralnono.SmartCard.Reader.PCSC.Nfc.NdefMessage encodedNdefMessage = new Ralnono.SmartCard.Reader.PCSC.Nfc.NdefMessage();
 			encodedNdefMessage.appendRecord(ndef);
 			byte[] encodedBytes = encodedNdefMessage.toByteArray();
@@ -2081,7 +2081,7 @@ namespace Mifare_NDEF_Sample_Code
 			vCardOutput = vCardOutput + "\r\n" + identificationType.getFormattedString();
 			vCardOutput += "\r\nEND:VCARD\r\n\r\n";
 			this.addTitleToLog(false, vCardOutput);
-			byte[] payload = System.Text.Encoding.ASCII.GetBytes(vCardOutput);
+			byte[] payload = System.Text.Encoding.UTF8.GetBytes(vCardOutput);
 			Ralnono.SmartCard.Reader.PCSC.Nfc.NdefRecord ndef = new Ralnono.SmartCard.Reader.PCSC.Nfc.NdefRecord(new Ralnono.SmartCard.Reader.PCSC.Nfc.NdefRecordType(Ralnono.SmartCard.Reader.PCSC.Nfc.TYPE_NAME_FORMAT.MEDIA_TYPE, "text/x-vCard"));
 			ndef.appendPayload(payload);
 			Ralnono.SmartCard.Reader.PCSC.Nfc.NdefMessage encodedNdefMessage = new Ralnono.SmartCard.Reader.PCSC.Nfc.NdefMessage();
@@ -2218,7 +2218,7 @@ namespace Mifare_NDEF_Sample_Code
 									this.ComboBoxSmartPosterTitleLanguage.Text = System.Text.Encoding.ASCII.GetString((from b in ndef.payLoad.Skip(1)
 									select b).Take(languageLength).ToArray<byte>());
 									int numOfBytesRead = ndef.payLoad.Length - (languageLength - 1);
-									this.TextBoxSmartPosterTitle.Text = System.Text.Encoding.ASCII.GetString((from b in ndef.payLoad.Skip(languageLength + 1)
+									this.TextBoxSmartPosterTitle.Text = ((ndef.payLoad[0] & 128) != 0 ? System.Text.Encoding.BigEndianUnicode : System.Text.Encoding.UTF8).GetString((from b in ndef.payLoad.Skip(languageLength + 1)
 									select b).Take(numOfBytesRead).ToArray<byte>());
 								}
 								else
@@ -2244,7 +2244,7 @@ namespace Mifare_NDEF_Sample_Code
 							this.ComboBoxTextLanguage.Text = System.Text.Encoding.ASCII.GetString((from b in ndef.payLoad.Skip(1)
 							select b).Take(languageLength).ToArray<byte>());
 							int numOfBytesRead = ndef.payLoad.Length - (languageLength - 1);
-							this.TextBoxTextMessage.Text = System.Text.Encoding.ASCII.GetString((from b in ndef.payLoad.Skip(languageLength + 1)
+							this.TextBoxTextMessage.Text = ((ndef.payLoad[0] & 128) != 0 ? System.Text.Encoding.BigEndianUnicode : System.Text.Encoding.UTF8).GetString((from b in ndef.payLoad.Skip(languageLength + 1)
 							select b).Take(numOfBytesRead).ToArray<byte>());
 							this.showInformationMessage("Text Message Found");
 							this.TabControlMain.SelectedIndex = 2;
@@ -2261,7 +2261,7 @@ namespace Mifare_NDEF_Sample_Code
 						else if (Operators.CompareString(typeName, "text/x-vCard", false) == 0)
 						{
 							Ralnono.SmartCard.Reader.PCSC.Nfc.NdefRecord ndef = ndefRecords[0];
-							string[] inputLines = System.Text.Encoding.ASCII.GetString(ndef.payLoad).Split(new string[]
+							string[] inputLines = System.Text.Encoding.UTF8.GetString(ndef.payLoad).Split(new string[]
 							{
 								"\r\n"
 							}, StringSplitOptions.None);

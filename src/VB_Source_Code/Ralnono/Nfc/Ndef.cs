@@ -16,7 +16,7 @@ namespace Ralnono.SmartCard.Reader.PCSC.Nfc
 			NdefRecord titleRecord = new NdefRecord(new NdefRecordType(TYPE_NAME_FORMAT.NFC_WELL_KNOWN_TYPE, "T"));
 			titleRecord.appendPayload((byte)language.Length);
 			titleRecord.appendPayload(language);
-			titleRecord.appendPayload(title);
+			titleRecord.appendPayload(Encoding.UTF8.GetBytes(title));
 			smartPosterMessage.appendRecord(titleRecord);
 			if (action.HasValue)
 			{

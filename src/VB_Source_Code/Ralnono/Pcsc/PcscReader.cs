@@ -30,6 +30,9 @@ namespace Ralnono.Readers.Pcsc
 		private static extern System.IntPtr SCardEstablishContext(System.IntPtr dwScope, System.IntPtr pvReserved1, System.IntPtr pvReserved2, out System.IntPtr phContext);
 
 		[DllImport("winscard.dll")]
+		private static extern System.IntPtr SCardReleaseContext(System.IntPtr hContext);
+
+		[DllImport("winscard.dll")]
 		private static extern System.IntPtr SCardListReaders(System.IntPtr hContext, byte[] mszGroups, byte[] mszReaders, ref System.IntPtr pcchReaders);
 
 		[DllImport("winscard.dll")]
@@ -74,6 +77,10 @@ namespace Ralnono.Readers.Pcsc
 
 		public string[] getReaderList()
 		{
+			if (this._context != System.IntPtr.Zero)
+			{
+				PcscReader.SCardReleaseContext(this._context);
+			}
 			PcscReader.check("SCardEstablishContext", PcscReader.SCardEstablishContext(new System.IntPtr(SCARD_SCOPE_SYSTEM), System.IntPtr.Zero, System.IntPtr.Zero, out this._context));
 			System.IntPtr length = System.IntPtr.Zero;
 			PcscReader.check("SCardListReaders", PcscReader.SCardListReaders(this._context, null, null, ref length));
