@@ -1746,12 +1746,12 @@ namespace Mifare_NDEF_Sample_Code
 			MessageBox.Show(message, "Information", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 		}
 
-		private void readerFucntions_OnSendCommand(object sender, Ralnono.Readers.Pcsc.TransmitApduEventArg e)
+		private void readerFunctions_OnSendCommand(object sender, Ralnono.Readers.Pcsc.TransmitApduEventArg e)
 		{
 			this.addMsgToLog("<< ", e.data, e.data.Length);
 		}
 
-		private void readerFucntions_OnReceivedCommand(object sender, Ralnono.Readers.Pcsc.TransmitApduEventArg e)
+		private void readerFunctions_OnReceivedCommand(object sender, Ralnono.Readers.Pcsc.TransmitApduEventArg e)
 		{
 			this.addMsgToLog(">> ", e.data, e.data.Length);
 		}
@@ -1761,8 +1761,8 @@ namespace Mifare_NDEF_Sample_Code
 			try
 			{
 				this._readerFunctions = new Mifare_Change_Key.ReaderFunctions();
-				this._readerFunctions.OnReceivedCommand += new Ralnono.Readers.Pcsc.TransmitApduDelegate(this.readerFucntions_OnReceivedCommand);
-				this._readerFunctions.OnSendCommand += new Ralnono.Readers.Pcsc.TransmitApduDelegate(this.readerFucntions_OnSendCommand);
+				this._readerFunctions.OnReceivedCommand += new Ralnono.Readers.Pcsc.TransmitApduDelegate(this.readerFunctions_OnReceivedCommand);
+				this._readerFunctions.OnSendCommand += new Ralnono.Readers.Pcsc.TransmitApduDelegate(this.readerFunctions_OnSendCommand);
 				string[] readerList = this._readerFunctions.getReaderList();
 				this.ComboBoxReaderList.Items.Clear();
 				this.ComboBoxReaderList.Items.AddRange(readerList);
