@@ -1776,19 +1776,13 @@ namespace Mifare_NDEF_Sample_Code
 			}
 			catch (Ralnono.PcscException ex)
 			{
-				ProjectData.SetProjectError(ex);
-				Ralnono.PcscException ex2 = ex;
-				this.addTitleToLog(false, "[" + ex2.errorCode.ToString() + "] " + ex2.Message);
-				this.showErrorMessage("[" + ex2.errorCode.ToString() + "] " + ex2.Message);
-				ProjectData.ClearProjectError();
+				this.addTitleToLog(false, "[" + ex.errorCode.ToString() + "] " + ex.Message);
+				this.showErrorMessage("[" + ex.errorCode.ToString() + "] " + ex.Message);
 			}
-			catch (System.Exception ex3)
+			catch (System.Exception ex)
 			{
-				ProjectData.SetProjectError(ex3);
-				System.Exception ex4 = ex3;
-				this.addMsgToLog(ex4.Message);
-				this.showErrorMessage(ex4.Message);
-				ProjectData.ClearProjectError();
+				this.addMsgToLog(ex.Message);
+				this.showErrorMessage(ex.Message);
 			}
 		}
 
@@ -1825,19 +1819,13 @@ namespace Mifare_NDEF_Sample_Code
 			}
 			catch (Ralnono.PcscException ex)
 			{
-				ProjectData.SetProjectError(ex);
-				Ralnono.PcscException ex2 = ex;
-				this.addTitleToLog(false, "[" + ex2.errorCode.ToString() + "] " + ex2.Message);
-				this.showErrorMessage("[" + ex2.errorCode.ToString() + "] " + ex2.Message);
-				ProjectData.ClearProjectError();
+				this.addTitleToLog(false, "[" + ex.errorCode.ToString() + "] " + ex.Message);
+				this.showErrorMessage("[" + ex.errorCode.ToString() + "] " + ex.Message);
 			}
-			catch (System.Exception ex3)
+			catch (System.Exception ex)
 			{
-				ProjectData.SetProjectError(ex3);
-				System.Exception ex4 = ex3;
-				this.addMsgToLog(ex4.Message);
-				this.showErrorMessage(ex4.Message);
-				ProjectData.ClearProjectError();
+				this.addMsgToLog(ex.Message);
+				this.showErrorMessage(ex.Message);
 			}
 		}
 
@@ -2283,27 +2271,18 @@ namespace Mifare_NDEF_Sample_Code
 				}
 				catch (CardException ex)
 				{
-					ProjectData.SetProjectError(ex);
-					CardException ex2 = ex;
-					this.addTitleToLog(false, "[" + Helper.byteAsString(ex2.statusWord, true) + "] " + ex2.Message);
-					this.showErrorMessage(ex2.Message);
-					ProjectData.ClearProjectError();
+					this.addTitleToLog(false, "[" + Helper.byteAsString(ex.statusWord, true) + "] " + ex.Message);
+					this.showErrorMessage(ex.Message);
 				}
-				catch (Ralnono.PcscException ex3)
+				catch (Ralnono.PcscException ex)
 				{
-					ProjectData.SetProjectError(ex3);
-					Ralnono.PcscException ex4 = ex3;
-					this.addTitleToLog(false, "[" + ex4.errorCode.ToString() + "] " + ex4.Message);
-					this.showErrorMessage("[" + ex4.errorCode.ToString() + "] " + ex4.Message);
-					ProjectData.ClearProjectError();
+					this.addTitleToLog(false, "[" + ex.errorCode.ToString() + "] " + ex.Message);
+					this.showErrorMessage("[" + ex.errorCode.ToString() + "] " + ex.Message);
 				}
-				catch (System.Exception ex5)
+				catch (System.Exception ex)
 				{
-					ProjectData.SetProjectError(ex5);
-					System.Exception ex6 = ex5;
-					this.addMsgToLog(ex6.Message);
-					this.showErrorMessage(ex6.Message);
-					ProjectData.ClearProjectError();
+					this.addMsgToLog(ex.Message);
+					this.showErrorMessage(ex.Message);
 				}
 			}
 		}
@@ -2395,27 +2374,18 @@ namespace Mifare_NDEF_Sample_Code
 			}
 			catch (CardException ex)
 			{
-				ProjectData.SetProjectError(ex);
-				CardException ex2 = ex;
-				this.addTitleToLog(false, "[" + Helper.byteAsString(ex2.statusWord, true) + "] " + ex2.Message);
-				this.showErrorMessage(ex2.Message);
-				ProjectData.ClearProjectError();
+				this.addTitleToLog(false, "[" + Helper.byteAsString(ex.statusWord, true) + "] " + ex.Message);
+				this.showErrorMessage(ex.Message);
 			}
-			catch (Ralnono.PcscException ex3)
+			catch (Ralnono.PcscException ex)
 			{
-				ProjectData.SetProjectError(ex3);
-				Ralnono.PcscException ex4 = ex3;
-				this.addTitleToLog(false, "[" + ex4.errorCode.ToString() + "] " + ex4.Message);
-				this.showErrorMessage("[" + ex4.errorCode.ToString() + "] " + ex4.Message);
-				ProjectData.ClearProjectError();
+				this.addTitleToLog(false, "[" + ex.errorCode.ToString() + "] " + ex.Message);
+				this.showErrorMessage("[" + ex.errorCode.ToString() + "] " + ex.Message);
 			}
-			catch (System.Exception ex5)
+			catch (System.Exception ex)
 			{
-				ProjectData.SetProjectError(ex5);
-				System.Exception ex6 = ex5;
-				this.addMsgToLog(ex6.Message);
-				this.showErrorMessage(ex6.Message);
-				ProjectData.ClearProjectError();
+				this.addMsgToLog(ex.Message);
+				this.showErrorMessage(ex.Message);
 			}
 		}
 
