@@ -5,7 +5,6 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
 using System.Runtime.CompilerServices;
-using System.Threading;
 using System.Windows.Forms;
 
 namespace Mifare_NDEF_Sample_Code
@@ -182,20 +181,9 @@ namespace Mifare_NDEF_Sample_Code
 
 		private const byte WRITEREAD_LEN = 16;
 
-		private static List<WeakReference> __ENCList = new List<WeakReference>();
-
 		public FormMain()
 		{
 			base.Load += new System.EventHandler(this.FormMain_Load);
-			Monitor.Enter(FormMain.__ENCList);
-			try
-			{
-				FormMain.__ENCList.Add(new WeakReference(this));
-			}
-			finally
-			{
-				Monitor.Exit(FormMain.__ENCList);
-			}
 			this._cardName = "";
 			this._maximumInputLength = 141;
 			this.InitializeComponent();
