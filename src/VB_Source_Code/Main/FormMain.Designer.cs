@@ -1792,7 +1792,7 @@ namespace Mifare_NDEF_Sample_Code
 					this._cardSelector = new Ralnono.Readers.Pcsc.CardSelector();
 					this._cardSelector.pcscReader = this._readerFunctions;
 					this._cardName = this._cardSelector.readCardType(readerState, checked((byte)readerState.Length));
-					if (Operators.CompareString(this._cardName, "NTAG203", false) != 0)
+					if (this._cardName != "NTAG203")
 					{
 						this.showErrorMessage("Card not supported.\r\nPlease present NTAG203 card.");
 						this.enableControls(false);
@@ -1819,7 +1819,7 @@ namespace Mifare_NDEF_Sample_Code
 
 		private void ButtonSmartPosterEncodeMessage_Click(object sender, System.EventArgs e)
 		{
-			if (Operators.CompareString(this.TextBoxSmartPosterURI.Text.Trim(), "", false) == 0)
+			if (this.TextBoxSmartPosterURI.Text.Trim() == "")
 			{
 				this.showErrorMessage("Please key-in Smart Poster URI.");
 				this.TextBoxSmartPosterURI.Focus();
@@ -1837,7 +1837,7 @@ namespace Mifare_NDEF_Sample_Code
 
 		private void ButtonUriEncodeUri_Click(object sender, System.EventArgs e)
 		{
-			if (Operators.CompareString(this.TextBoxUriUri.Text.Trim(), "", false) == 0)
+			if (this.TextBoxUriUri.Text.Trim() == "")
 			{
 				this.showErrorMessage("Please key-in URI.");
 				this.TextBoxUriUri.Focus();
@@ -1855,7 +1855,7 @@ namespace Mifare_NDEF_Sample_Code
 
 		private void ButtonTextEncodeText_Click(object sender, System.EventArgs e)
 		{
-			if (Operators.CompareString(this.TextBoxTextMessage.Text.Trim(), "", false) == 0)
+			if (this.TextBoxTextMessage.Text.Trim() == "")
 			{
 				this.showErrorMessage("Please key-in Message.");
 				this.TextBoxTextMessage.Focus();
@@ -1868,12 +1868,12 @@ namespace Mifare_NDEF_Sample_Code
 
 		private void ButtonEncodevCard_Click(object sender, System.EventArgs e)
 		{
-			if (Operators.CompareString(this.TextBoxGivenName.Text.Trim(), "", false) == 0)
+			if (this.TextBoxGivenName.Text.Trim() == "")
 			{
 				this.showErrorMessage("Please key-in Given Name.");
 				this.TextBoxGivenName.Focus();
 			}
-			else if (Operators.CompareString(this.TextBoxLastName.Text.Trim(), "", false) == 0)
+			else if (this.TextBoxLastName.Text.Trim() == "")
 			{
 				this.showErrorMessage("Please key-in Surname.");
 				this.TextBoxLastName.Focus();
@@ -2145,7 +2145,7 @@ namespace Mifare_NDEF_Sample_Code
 					{
 						List<Ralnono.SmartCard.Reader.PCSC.Nfc.NdefRecord> ndefRecords = ndefMessage.getRecords();
 						string typeName = ndefRecords[0].recordType.typeName;
-						if (Operators.CompareString(typeName, "Sp", false) == 0)
+						if (typeName == "Sp")
 						{
 							Ralnono.SmartCard.Reader.PCSC.Nfc.NdefMessage ndefMessage2 = ndefRecords[0].getNestedNdefMessage();
 							if (ndefMessage2.getNumberOfRecords() < 1)
@@ -2205,7 +2205,7 @@ namespace Mifare_NDEF_Sample_Code
 								this.TabControlMain.SelectedIndex = 0;
 							}
 						}
-						else if (Operators.CompareString(typeName, "T", false) == 0)
+						else if (typeName == "T")
 						{
 							Ralnono.SmartCard.Reader.PCSC.Nfc.NdefRecord ndef = ndefRecords[0];
 							if ((ndef.payLoad[0] & 128) != 0)
@@ -2225,7 +2225,7 @@ namespace Mifare_NDEF_Sample_Code
 							this.showInformationMessage("Text Message Found");
 							this.TabControlMain.SelectedIndex = 2;
 						}
-						else if (Operators.CompareString(typeName, "U", false) == 0)
+						else if (typeName == "U")
 						{
 							Ralnono.SmartCard.Reader.PCSC.Nfc.NdefRecord ndef = ndefRecords[0];
 							this.ComboBoxUriPrefix.SelectedIndex = (int)ndef.payLoad[0];
@@ -2234,7 +2234,7 @@ namespace Mifare_NDEF_Sample_Code
 							this.showInformationMessage("URI Message Found");
 							this.TabControlMain.SelectedIndex = 1;
 						}
-						else if (Operators.CompareString(typeName, "text/x-vCard", false) == 0)
+						else if (typeName == "text/x-vCard")
 						{
 							Ralnono.SmartCard.Reader.PCSC.Nfc.NdefRecord ndef = ndefRecords[0];
 							string[] inputLines = System.Text.Encoding.UTF8.GetString(ndef.payLoad).Split(new string[]
@@ -2282,7 +2282,7 @@ namespace Mifare_NDEF_Sample_Code
 			byte[] writeBytes = new byte[0];
 			try
 			{
-				if (Operators.CompareString(this.RichTextBoxEncodedNdefMessage.Text.Trim(), "", false) == 0)
+				if (this.RichTextBoxEncodedNdefMessage.Text.Trim() == "")
 				{
 					this.showErrorMessage("There is no NDEF message to write. Please encode NDEF message first.");
 				}
@@ -2295,7 +2295,7 @@ namespace Mifare_NDEF_Sample_Code
 					}
 					else
 					{
-						if (writeBytes.Length < 1 && Operators.CompareString(this.RichTextBoxEncodedNdefMessage.Text.Trim(), "", false) == 0)
+						if (writeBytes.Length < 1 && this.RichTextBoxEncodedNdefMessage.Text.Trim() == "")
 						{
 							this.showErrorMessage("There is no NDEF message to write. Please encode NDEF message first.");
 						}
