@@ -1958,17 +1958,16 @@ namespace Mifare_NDEF_Sample_Code
 		private void encodeToNdefSmartPoster()
 		{
 			Ralnono.SmartCard.Reader.PCSC.Nfc.ACTION_RECORD? action = null;
-			int selectedIndex = this.ComboBoxSmartPosterAction.SelectedIndex;
-			switch (selectedIndex)
+			switch (this.ComboBoxSmartPosterAction.SelectedIndex)
 			{
 			case 1:
-				action = new Ralnono.SmartCard.Reader.PCSC.Nfc.ACTION_RECORD?(Ralnono.SmartCard.Reader.PCSC.Nfc.ACTION_RECORD.DO_THE_ACTION);
+				action = Ralnono.SmartCard.Reader.PCSC.Nfc.ACTION_RECORD.DO_THE_ACTION;
 				break;
 			case 2:
-				action = new Ralnono.SmartCard.Reader.PCSC.Nfc.ACTION_RECORD?(Ralnono.SmartCard.Reader.PCSC.Nfc.ACTION_RECORD.SAVE_FOR_LATER);
+				action = Ralnono.SmartCard.Reader.PCSC.Nfc.ACTION_RECORD.SAVE_FOR_LATER;
 				break;
 			case 3:
-				action = new Ralnono.SmartCard.Reader.PCSC.Nfc.ACTION_RECORD?(Ralnono.SmartCard.Reader.PCSC.Nfc.ACTION_RECORD.OPEN_FOR_EDITING);
+				action = Ralnono.SmartCard.Reader.PCSC.Nfc.ACTION_RECORD.OPEN_FOR_EDITING;
 				break;
 			default:
 				action = null;
@@ -2006,10 +2005,7 @@ namespace Mifare_NDEF_Sample_Code
 				messageEnd = true
 			};
 			ndef.appendPayload(this.TextBoxTextMessage.Text);
-			Ralnono.SmartCard.Reader.PCSC.Nfc.NdefRecord ndefRecord = ndef;
-			byte[] array = new byte[1];
-			array[0] = languageByte;
-			ndefRecord.payLoad = array;
+			ndef.payLoad = new byte[] { languageByte };
 			ndef.payLoad = Helper.appendArrays(ndef.payLoad, System.Text.Encoding.ASCII.GetBytes(this.ComboBoxTextLanguage.Text));
 			ndef.payLoad = Helper.appendArrays(ndef.payLoad, (this.RadioButtonUtf16.Checked ? System.Text.Encoding.BigEndianUnicode : System.Text.Encoding.UTF8).GetBytes(this.TextBoxTextMessage.Text));
 			Ralnono.SmartCard.Reader.PCSC.Nfc.NdefMessage encodedNdefMessage = new Ralnono.SmartCard.Reader.PCSC.Nfc.NdefMessage();
@@ -2088,11 +2084,11 @@ namespace Mifare_NDEF_Sample_Code
 					int readBinaryCapacity;
 					if (readBytes[1] == 255)
 					{
-						readBinaryCapacity = (int)Math.Round(Math.Ceiling((double)(readBytes[1] + 5) / 16.0));
+						readBinaryCapacity = (int)Math.Ceiling((readBytes[1] + 5) / 16.0);
 					}
 					else
 					{
-						readBinaryCapacity = (int)Math.Round(Math.Ceiling((double)(readBytes[1] + 3) / 16.0));
+						readBinaryCapacity = (int)Math.Ceiling((readBytes[1] + 3) / 16.0);
 					}
 					blockNumber += 4;
 					int numberOfLoop = 0;
@@ -2109,10 +2105,8 @@ namespace Mifare_NDEF_Sample_Code
 					{
 						throw new System.Exception("NDEF Message TAG is not found");
 					}
-					int startIndex = 0;
-					int endIndex = readBytes.Length - 1;
-					int i = startIndex;
-					while (i <= endIndex)
+					int i = 0;
+					while (i < readBytes.Length)
 					{
 						if (readBytes[i] == 254)
 						{
@@ -2127,12 +2121,12 @@ namespace Mifare_NDEF_Sample_Code
 					Array.Resize<byte>(ref readBytes, i);
 					if (readBytes[1] == 255)
 					{
-						tempBytes = new byte[readBytes.Length - 4 - 1 + 1];
+						tempBytes = new byte[readBytes.Length - 4];
 						Array.Copy(readBytes, 4, tempBytes, 0, tempBytes.Length);
 					}
 					else
 					{
-						tempBytes = new byte[readBytes.Length - 2 - 1 + 1];
+						tempBytes = new byte[readBytes.Length - 2];
 						Array.Copy(readBytes, 2, tempBytes, 0, tempBytes.Length);
 					}
 					this.RichTextBoxEncodedNdefMessage.Text = Helper.byteAsString(tempBytes, false);
@@ -2159,15 +2153,13 @@ namespace Mifare_NDEF_Sample_Code
 							}
 							else
 							{
-								this.ComboBoxSmartPosterPrefixURI.SelectedIndex = (int)ndef.payLoad[0];
-								this.TextBoxSmartPosterURI.Text = System.Text.Encoding.ASCII.GetString((from b in ndef.payLoad.Skip(1)
-								select b).Take(ndef.payLoad.Length - 1).ToArray<byte>());
+								this.ComboBoxSmartPosterPrefixURI.SelectedIndex = ndef.payLoad[0];
+								this.TextBoxSmartPosterURI.Text = System.Text.Encoding.ASCII.GetString(ndef.payLoad.Skip(1).Take(ndef.payLoad.Length - 1).ToArray());
 								this.ComboBoxSmartPosterAction.SelectedIndex = 0;
 								ndef = ndefMessage2.getRecord(new Ralnono.SmartCard.Reader.PCSC.Nfc.NdefRecordType(Ralnono.SmartCard.Reader.PCSC.Nfc.TYPE_NAME_FORMAT.NFC_WELL_KNOWN_TYPE, "act"));
 								if (ndef != null)
 								{
-									int actionValue = (int)ndef.payLoad[0];
-									switch (actionValue)
+									switch (ndef.payLoad[0])
 									{
 									case 0:
 										this.ComboBoxSmartPosterAction.SelectedIndex = 1;
@@ -2190,12 +2182,10 @@ namespace Mifare_NDEF_Sample_Code
 								ndef = ndefMessage2.getRecord(new Ralnono.SmartCard.Reader.PCSC.Nfc.NdefRecordType(Ralnono.SmartCard.Reader.PCSC.Nfc.TYPE_NAME_FORMAT.NFC_WELL_KNOWN_TYPE, "T"));
 								if (ndef != null)
 								{
-									int languageLength = (int)(ndef.payLoad[0] & 31);
-									this.ComboBoxSmartPosterTitleLanguage.Text = System.Text.Encoding.ASCII.GetString((from b in ndef.payLoad.Skip(1)
-									select b).Take(languageLength).ToArray<byte>());
+									int languageLength = ndef.payLoad[0] & 31;
+									this.ComboBoxSmartPosterTitleLanguage.Text = System.Text.Encoding.ASCII.GetString(ndef.payLoad.Skip(1).Take(languageLength).ToArray());
 									int numOfBytesRead = ndef.payLoad.Length - (languageLength - 1);
-									this.TextBoxSmartPosterTitle.Text = ((ndef.payLoad[0] & 128) != 0 ? System.Text.Encoding.BigEndianUnicode : System.Text.Encoding.UTF8).GetString((from b in ndef.payLoad.Skip(languageLength + 1)
-									select b).Take(numOfBytesRead).ToArray<byte>());
+									this.TextBoxSmartPosterTitle.Text = ((ndef.payLoad[0] & 128) != 0 ? System.Text.Encoding.BigEndianUnicode : System.Text.Encoding.UTF8).GetString(ndef.payLoad.Skip(languageLength + 1).Take(numOfBytesRead).ToArray());
 								}
 								else
 								{
@@ -2216,21 +2206,18 @@ namespace Mifare_NDEF_Sample_Code
 							{
 								this.RadioButtonUtf8.Checked = true;
 							}
-							int languageLength = (int)(ndef.payLoad[0] & 31);
-							this.ComboBoxTextLanguage.Text = System.Text.Encoding.ASCII.GetString((from b in ndef.payLoad.Skip(1)
-							select b).Take(languageLength).ToArray<byte>());
+							int languageLength = ndef.payLoad[0] & 31;
+							this.ComboBoxTextLanguage.Text = System.Text.Encoding.ASCII.GetString(ndef.payLoad.Skip(1).Take(languageLength).ToArray());
 							int numOfBytesRead = ndef.payLoad.Length - (languageLength - 1);
-							this.TextBoxTextMessage.Text = ((ndef.payLoad[0] & 128) != 0 ? System.Text.Encoding.BigEndianUnicode : System.Text.Encoding.UTF8).GetString((from b in ndef.payLoad.Skip(languageLength + 1)
-							select b).Take(numOfBytesRead).ToArray<byte>());
+							this.TextBoxTextMessage.Text = ((ndef.payLoad[0] & 128) != 0 ? System.Text.Encoding.BigEndianUnicode : System.Text.Encoding.UTF8).GetString(ndef.payLoad.Skip(languageLength + 1).Take(numOfBytesRead).ToArray());
 							this.showInformationMessage("Text Message Found");
 							this.TabControlMain.SelectedIndex = 2;
 						}
 						else if (typeName == "U")
 						{
 							Ralnono.SmartCard.Reader.PCSC.Nfc.NdefRecord ndef = ndefRecords[0];
-							this.ComboBoxUriPrefix.SelectedIndex = (int)ndef.payLoad[0];
-							this.TextBoxUriUri.Text = System.Text.Encoding.ASCII.GetString((from b in ndef.payLoad.Skip(1)
-							select b).Take(ndef.payLoad.Length - 1).ToArray<byte>());
+							this.ComboBoxUriPrefix.SelectedIndex = ndef.payLoad[0];
+							this.TextBoxUriUri.Text = System.Text.Encoding.ASCII.GetString(ndef.payLoad.Skip(1).Take(ndef.payLoad.Length - 1).ToArray());
 							this.showInformationMessage("URI Message Found");
 							this.TabControlMain.SelectedIndex = 1;
 						}
@@ -2334,26 +2321,26 @@ namespace Mifare_NDEF_Sample_Code
 							checked
 							{
 								this.addTitleToLog(false, "Write NDEF Message To Card");
-								totalLoops = (int)Math.Round(unchecked(Math.Ceiling((double)wrappedBytes.Length / 4.0)));
+								totalLoops = (int)Math.Ceiling(wrappedBytes.Length / 4.0);
 								blockNumber = 4;
 								int numOfLoop = 0;
 								while (numOfLoop < totalLoops)
 								{
 									byte[] writeBinaryCmd = new byte[4];
 									int selectedBytes;
-									if (unchecked(wrappedBytes.Length - numOfLoop * 4) > 4)
+									if (wrappedBytes.Length - numOfLoop * 4 > 4)
 									{
 										selectedBytes = 4;
 									}
 									else
 									{
-										selectedBytes = unchecked(wrappedBytes.Length - numOfLoop * 4);
+										selectedBytes = wrappedBytes.Length - numOfLoop * 4;
 									}
 									Array.Copy(wrappedBytes, numOfLoop * 4, writeBinaryCmd, 0, selectedBytes);
 									this.addTitleToLog(false, "Write in block " + blockNumber.ToString());
 									this._ntag203.updateBinary(blockNumber, writeBinaryCmd, 4);
 									numOfLoop++;
-									blockNumber = (byte)Math.Round(unchecked((double)(blockNumber + 1)));
+									blockNumber++;
 								}
 							}
 						}
