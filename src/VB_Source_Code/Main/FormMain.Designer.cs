@@ -2079,7 +2079,7 @@ namespace Mifare_NDEF_Sample_Code
 					this.RichTextBoxEncodedNdefMessage.Text = "";
 					byte blockNumber = 4;
 					byte[] readBytes = new byte[0];
-					byte[] tempBytes = this._ntag203.readBinary(blockNumber, 16);
+					byte[] tempBytes = this._ntag203.readBinary(blockNumber, FormMain.WRITEREAD_LEN);
 					readBytes = Helper.appendArrays(readBytes, tempBytes);
 					int readBinaryCapacity;
 					if (readBytes[1] == 255)
@@ -2094,9 +2094,9 @@ namespace Mifare_NDEF_Sample_Code
 					int numberOfLoop = 0;
 					while (numberOfLoop < readBinaryCapacity - 1)
 					{
-						tempBytes = new byte[16];
+						tempBytes = new byte[FormMain.WRITEREAD_LEN];
 						this.addTitleToLog(false, "Read block " + blockNumber.ToString());
-						tempBytes = this._ntag203.readBinary(blockNumber, 16);
+						tempBytes = this._ntag203.readBinary(blockNumber, FormMain.WRITEREAD_LEN);
 						readBytes = Helper.appendArrays(readBytes, tempBytes);
 						numberOfLoop++;
 						blockNumber += 4;
