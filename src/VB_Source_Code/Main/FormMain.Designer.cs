@@ -759,15 +759,15 @@ namespace Mifare_NDEF_Sample_Code
 			[DebuggerNonUserCode]
 			set
 			{
-				System.EventHandler value2 = new System.EventHandler(this.ButtonUriEncodeUri_Click);
+				System.EventHandler handler = new System.EventHandler(this.ButtonUriEncodeUri_Click);
 				if (this._ButtonUriEncodeUri != null)
 				{
-					this._ButtonUriEncodeUri.Click -= value2;
+					this._ButtonUriEncodeUri.Click -= handler;
 				}
 				this._ButtonUriEncodeUri = value;
 				if (this._ButtonUriEncodeUri != null)
 				{
-					this._ButtonUriEncodeUri.Click += value2;
+					this._ButtonUriEncodeUri.Click += handler;
 				}
 			}
 		}
@@ -843,15 +843,15 @@ namespace Mifare_NDEF_Sample_Code
 			[DebuggerNonUserCode]
 			set
 			{
-				System.EventHandler value2 = new System.EventHandler(this.ButtonTextEncodeText_Click);
+				System.EventHandler handler = new System.EventHandler(this.ButtonTextEncodeText_Click);
 				if (this._ButtonTextEncodeText != null)
 				{
-					this._ButtonTextEncodeText.Click -= value2;
+					this._ButtonTextEncodeText.Click -= handler;
 				}
 				this._ButtonTextEncodeText = value;
 				if (this._ButtonTextEncodeText != null)
 				{
-					this._ButtonTextEncodeText.Click += value2;
+					this._ButtonTextEncodeText.Click += handler;
 				}
 			}
 		}
@@ -897,15 +897,15 @@ namespace Mifare_NDEF_Sample_Code
 			[DebuggerNonUserCode]
 			set
 			{
-				System.EventHandler value2 = new System.EventHandler(this.ComboBoxTextLanguage_SelectedIndexChanged);
+				System.EventHandler handler = new System.EventHandler(this.ComboBoxTextLanguage_SelectedIndexChanged);
 				if (this._ComboBoxTextLanguage != null)
 				{
-					this._ComboBoxTextLanguage.SelectedIndexChanged -= value2;
+					this._ComboBoxTextLanguage.SelectedIndexChanged -= handler;
 				}
 				this._ComboBoxTextLanguage = value;
 				if (this._ComboBoxTextLanguage != null)
 				{
-					this._ComboBoxTextLanguage.SelectedIndexChanged += value2;
+					this._ComboBoxTextLanguage.SelectedIndexChanged += handler;
 				}
 			}
 		}
@@ -981,15 +981,15 @@ namespace Mifare_NDEF_Sample_Code
 			[DebuggerNonUserCode]
 			set
 			{
-				System.EventHandler value2 = new System.EventHandler(this.ComboBoxURIPrefix_SelectedIndexChanged);
+				System.EventHandler handler = new System.EventHandler(this.ComboBoxURIPrefix_SelectedIndexChanged);
 				if (this._ComboBoxUriPrefix != null)
 				{
-					this._ComboBoxUriPrefix.SelectedIndexChanged -= value2;
+					this._ComboBoxUriPrefix.SelectedIndexChanged -= handler;
 				}
 				this._ComboBoxUriPrefix = value;
 				if (this._ComboBoxUriPrefix != null)
 				{
-					this._ComboBoxUriPrefix.SelectedIndexChanged += value2;
+					this._ComboBoxUriPrefix.SelectedIndexChanged += handler;
 				}
 			}
 		}
@@ -1005,18 +1005,18 @@ namespace Mifare_NDEF_Sample_Code
 			[DebuggerNonUserCode]
 			set
 			{
-				KeyPressEventHandler value2 = new KeyPressEventHandler(this.TextBoxUriUri_KeyPress);
-				System.EventHandler value3 = new System.EventHandler(this.TextBoxUriUri_Leave);
+				KeyPressEventHandler keyPressHandler = new KeyPressEventHandler(this.TextBoxUriUri_KeyPress);
+				System.EventHandler leaveHandler = new System.EventHandler(this.TextBoxUriUri_Leave);
 				if (this._TextBoxUriUri != null)
 				{
-					this._TextBoxUriUri.KeyPress -= value2;
-					this._TextBoxUriUri.Leave -= value3;
+					this._TextBoxUriUri.KeyPress -= keyPressHandler;
+					this._TextBoxUriUri.Leave -= leaveHandler;
 				}
 				this._TextBoxUriUri = value;
 				if (this._TextBoxUriUri != null)
 				{
-					this._TextBoxUriUri.KeyPress += value2;
-					this._TextBoxUriUri.Leave += value3;
+					this._TextBoxUriUri.KeyPress += keyPressHandler;
+					this._TextBoxUriUri.Leave += leaveHandler;
 				}
 			}
 		}
@@ -1077,15 +1077,15 @@ namespace Mifare_NDEF_Sample_Code
 			[DebuggerNonUserCode]
 			set
 			{
-				System.EventHandler value2 = new System.EventHandler(this.ButtonSmartPosterEncodeMessage_Click);
+				System.EventHandler handler = new System.EventHandler(this.ButtonSmartPosterEncodeMessage_Click);
 				if (this._ButtonSmartPosterEncodeMessage != null)
 				{
-					this._ButtonSmartPosterEncodeMessage.Click -= value2;
+					this._ButtonSmartPosterEncodeMessage.Click -= handler;
 				}
 				this._ButtonSmartPosterEncodeMessage = value;
 				if (this._ButtonSmartPosterEncodeMessage != null)
 				{
-					this._ButtonSmartPosterEncodeMessage.Click += value2;
+					this._ButtonSmartPosterEncodeMessage.Click += handler;
 				}
 			}
 		}
@@ -1161,15 +1161,15 @@ namespace Mifare_NDEF_Sample_Code
 			[DebuggerNonUserCode]
 			set
 			{
-				KeyPressEventHandler value2 = new KeyPressEventHandler(this.TextBoxGivenName_KeyPress);
+				KeyPressEventHandler handler = new KeyPressEventHandler(this.TextBoxGivenName_KeyPress);
 				if (this._TextBoxLastName != null)
 				{
-					this._TextBoxLastName.KeyPress -= value2;
+					this._TextBoxLastName.KeyPress -= handler;
 				}
 				this._TextBoxLastName = value;
 				if (this._TextBoxLastName != null)
 				{
-					this._TextBoxLastName.KeyPress += value2;
+					this._TextBoxLastName.KeyPress += handler;
 				}
 			}
 		}
@@ -1230,15 +1230,15 @@ namespace Mifare_NDEF_Sample_Code
 			[DebuggerNonUserCode]
 			set
 			{
-				KeyPressEventHandler value2 = new KeyPressEventHandler(this.TextBoxGivenName_KeyPress);
+				KeyPressEventHandler handler = new KeyPressEventHandler(this.TextBoxGivenName_KeyPress);
 				if (this._TextBoxMiddleName != null)
 				{
-					this._TextBoxMiddleName.KeyPress -= value2;
+					this._TextBoxMiddleName.KeyPress -= handler;
 				}
 				this._TextBoxMiddleName = value;
 				if (this._TextBoxMiddleName != null)
 				{
-					this._TextBoxMiddleName.KeyPress += value2;
+					this._TextBoxMiddleName.KeyPress += handler;
 				}
 			}
 		}
@@ -1254,15 +1254,15 @@ namespace Mifare_NDEF_Sample_Code
 			[DebuggerNonUserCode]
 			set
 			{
-				KeyPressEventHandler value2 = new KeyPressEventHandler(this.TextBoxGivenName_KeyPress);
+				KeyPressEventHandler handler = new KeyPressEventHandler(this.TextBoxGivenName_KeyPress);
 				if (this._TextBoxGivenName != null)
 				{
-					this._TextBoxGivenName.KeyPress -= value2;
+					this._TextBoxGivenName.KeyPress -= handler;
 				}
 				this._TextBoxGivenName = value;
 				if (this._TextBoxGivenName != null)
 				{
-					this._TextBoxGivenName.KeyPress += value2;
+					this._TextBoxGivenName.KeyPress += handler;
 				}
 			}
 		}
@@ -1278,15 +1278,15 @@ namespace Mifare_NDEF_Sample_Code
 			[DebuggerNonUserCode]
 			set
 			{
-				System.EventHandler value2 = new System.EventHandler(this.ButtonEncodevCard_Click);
+				System.EventHandler handler = new System.EventHandler(this.ButtonEncodevCard_Click);
 				if (this._ButtonEncodevCard != null)
 				{
-					this._ButtonEncodevCard.Click -= value2;
+					this._ButtonEncodevCard.Click -= handler;
 				}
 				this._ButtonEncodevCard = value;
 				if (this._ButtonEncodevCard != null)
 				{
-					this._ButtonEncodevCard.Click += value2;
+					this._ButtonEncodevCard.Click += handler;
 				}
 			}
 		}
@@ -1317,15 +1317,15 @@ namespace Mifare_NDEF_Sample_Code
 			[DebuggerNonUserCode]
 			set
 			{
-				System.EventHandler value2 = new System.EventHandler(this.ComboBoxSmartPosterPrefixURI_SelectedIndexChanged);
+				System.EventHandler handler = new System.EventHandler(this.ComboBoxSmartPosterPrefixURI_SelectedIndexChanged);
 				if (this._ComboBoxSmartPosterPrefixURI != null)
 				{
-					this._ComboBoxSmartPosterPrefixURI.SelectedIndexChanged -= value2;
+					this._ComboBoxSmartPosterPrefixURI.SelectedIndexChanged -= handler;
 				}
 				this._ComboBoxSmartPosterPrefixURI = value;
 				if (this._ComboBoxSmartPosterPrefixURI != null)
 				{
-					this._ComboBoxSmartPosterPrefixURI.SelectedIndexChanged += value2;
+					this._ComboBoxSmartPosterPrefixURI.SelectedIndexChanged += handler;
 				}
 			}
 		}
@@ -1401,18 +1401,18 @@ namespace Mifare_NDEF_Sample_Code
 			[DebuggerNonUserCode]
 			set
 			{
-				KeyPressEventHandler value2 = new KeyPressEventHandler(this.TextBoxSmartPosterURI_KeyPress);
-				System.EventHandler value3 = new System.EventHandler(this.TextBoxSmartPosterURI_Leave);
+				KeyPressEventHandler keyPressHandler = new KeyPressEventHandler(this.TextBoxSmartPosterURI_KeyPress);
+				System.EventHandler leaveHandler = new System.EventHandler(this.TextBoxSmartPosterURI_Leave);
 				if (this._TextBoxSmartPosterURI != null)
 				{
-					this._TextBoxSmartPosterURI.KeyPress -= value2;
-					this._TextBoxSmartPosterURI.Leave -= value3;
+					this._TextBoxSmartPosterURI.KeyPress -= keyPressHandler;
+					this._TextBoxSmartPosterURI.Leave -= leaveHandler;
 				}
 				this._TextBoxSmartPosterURI = value;
 				if (this._TextBoxSmartPosterURI != null)
 				{
-					this._TextBoxSmartPosterURI.KeyPress += value2;
-					this._TextBoxSmartPosterURI.Leave += value3;
+					this._TextBoxSmartPosterURI.KeyPress += keyPressHandler;
+					this._TextBoxSmartPosterURI.Leave += leaveHandler;
 				}
 			}
 		}
@@ -1488,15 +1488,15 @@ namespace Mifare_NDEF_Sample_Code
 			[DebuggerNonUserCode]
 			set
 			{
-				System.EventHandler value2 = new System.EventHandler(this.ButtonInitialize_Click);
+				System.EventHandler handler = new System.EventHandler(this.ButtonInitialize_Click);
 				if (this._ButtonInitialize != null)
 				{
-					this._ButtonInitialize.Click -= value2;
+					this._ButtonInitialize.Click -= handler;
 				}
 				this._ButtonInitialize = value;
 				if (this._ButtonInitialize != null)
 				{
-					this._ButtonInitialize.Click += value2;
+					this._ButtonInitialize.Click += handler;
 				}
 			}
 		}
@@ -1542,15 +1542,15 @@ namespace Mifare_NDEF_Sample_Code
 			[DebuggerNonUserCode]
 			set
 			{
-				System.EventHandler value2 = new System.EventHandler(this.ButtonConnect_Click);
+				System.EventHandler handler = new System.EventHandler(this.ButtonConnect_Click);
 				if (this._ButtonConnect != null)
 				{
-					this._ButtonConnect.Click -= value2;
+					this._ButtonConnect.Click -= handler;
 				}
 				this._ButtonConnect = value;
 				if (this._ButtonConnect != null)
 				{
-					this._ButtonConnect.Click += value2;
+					this._ButtonConnect.Click += handler;
 				}
 			}
 		}
@@ -1581,15 +1581,15 @@ namespace Mifare_NDEF_Sample_Code
 			[DebuggerNonUserCode]
 			set
 			{
-				System.EventHandler value2 = new System.EventHandler(this.ButtonExit_Click);
+				System.EventHandler handler = new System.EventHandler(this.ButtonExit_Click);
 				if (this._ButtonExit != null)
 				{
-					this._ButtonExit.Click -= value2;
+					this._ButtonExit.Click -= handler;
 				}
 				this._ButtonExit = value;
 				if (this._ButtonExit != null)
 				{
-					this._ButtonExit.Click += value2;
+					this._ButtonExit.Click += handler;
 				}
 			}
 		}
@@ -1605,15 +1605,15 @@ namespace Mifare_NDEF_Sample_Code
 			[DebuggerNonUserCode]
 			set
 			{
-				System.EventHandler value2 = new System.EventHandler(this.ButtonClearLogs_Click);
+				System.EventHandler handler = new System.EventHandler(this.ButtonClearLogs_Click);
 				if (this._ButtonClearLogs != null)
 				{
-					this._ButtonClearLogs.Click -= value2;
+					this._ButtonClearLogs.Click -= handler;
 				}
 				this._ButtonClearLogs = value;
 				if (this._ButtonClearLogs != null)
 				{
-					this._ButtonClearLogs.Click += value2;
+					this._ButtonClearLogs.Click += handler;
 				}
 			}
 		}
@@ -1629,15 +1629,15 @@ namespace Mifare_NDEF_Sample_Code
 			[DebuggerNonUserCode]
 			set
 			{
-				System.EventHandler value2 = new System.EventHandler(this.ButtonReset_Click);
+				System.EventHandler handler = new System.EventHandler(this.ButtonReset_Click);
 				if (this._ButtonReset != null)
 				{
-					this._ButtonReset.Click -= value2;
+					this._ButtonReset.Click -= handler;
 				}
 				this._ButtonReset = value;
 				if (this._ButtonReset != null)
 				{
-					this._ButtonReset.Click += value2;
+					this._ButtonReset.Click += handler;
 				}
 			}
 		}
@@ -1653,15 +1653,15 @@ namespace Mifare_NDEF_Sample_Code
 			[DebuggerNonUserCode]
 			set
 			{
-				System.EventHandler value2 = new System.EventHandler(this.ButtonWriteToCard_Click);
+				System.EventHandler handler = new System.EventHandler(this.ButtonWriteToCard_Click);
 				if (this._ButtonWriteToCard != null)
 				{
-					this._ButtonWriteToCard.Click -= value2;
+					this._ButtonWriteToCard.Click -= handler;
 				}
 				this._ButtonWriteToCard = value;
 				if (this._ButtonWriteToCard != null)
 				{
-					this._ButtonWriteToCard.Click += value2;
+					this._ButtonWriteToCard.Click += handler;
 				}
 			}
 		}
@@ -1677,15 +1677,15 @@ namespace Mifare_NDEF_Sample_Code
 			[DebuggerNonUserCode]
 			set
 			{
-				System.EventHandler value2 = new System.EventHandler(this.ButtonReadFromCard_Click);
+				System.EventHandler handler = new System.EventHandler(this.ButtonReadFromCard_Click);
 				if (this._ButtonReadFromCard != null)
 				{
-					this._ButtonReadFromCard.Click -= value2;
+					this._ButtonReadFromCard.Click -= handler;
 				}
 				this._ButtonReadFromCard = value;
 				if (this._ButtonReadFromCard != null)
 				{
-					this._ButtonReadFromCard.Click += value2;
+					this._ButtonReadFromCard.Click += handler;
 				}
 			}
 		}
