@@ -1776,7 +1776,7 @@ namespace Mifare_NDEF_Sample_Code
 
 		private void ButtonConnect_Click(object sender, System.EventArgs e)
 		{
-			byte[] readerState = null;
+			byte[] atr = null;
 			try
 			{
 				if (this.ComboBoxReaderList.SelectedItem == null)
@@ -1788,10 +1788,10 @@ namespace Mifare_NDEF_Sample_Code
 					this._readerFunctions.connect(this.ComboBoxReaderList.SelectedItem.ToString());
 					this.addMsgToLog("\nSuccessfully connected to " + this.ComboBoxReaderList.Text);
 					this._ntag203 = new Ntag203(this._readerFunctions.pcscConnection);
-					this._readerFunctions.getStatusChange(ref readerState);
+					this._readerFunctions.getStatusChange(ref atr);
 					this._cardSelector = new Ralnono.Readers.Pcsc.CardSelector();
 					this._cardSelector.pcscReader = this._readerFunctions;
-					this._cardName = this._cardSelector.readCardType(readerState, checked((byte)readerState.Length));
+					this._cardName = this._cardSelector.readCardType(atr, checked((byte)atr.Length));
 					if (this._cardName != "NTAG203")
 					{
 						this.showErrorMessage("Card not supported.\r\nPlease present NTAG203 card.");
@@ -2433,11 +2433,11 @@ namespace Mifare_NDEF_Sample_Code
 			}
 		}
 
-		public bool isValidTel(string name)
+		public bool isValidTel(string tel)
 		{
 			checked
 			{
-				foreach (char c in name)
+				foreach (char c in tel)
 				{
 					if (!char.IsNumber(c) && c != '(' && c != ')' && c != '-' && c != '+')
 					{
